@@ -76,7 +76,7 @@ namespace DorneNor
             // At least one .jpg must exist in the vic folder. An empty folder leaves nothing to
             // index.
             string[] files = System.IO.Directory.GetFiles(
-                hurra.programpath.Képek + @"vic\", "*.jpg");
+                hurra.programpath.Képek + "vic" + System.IO.Path.DirectorySeparatorChar, "*.jpg");
 
             aktuáliskép = files[hurra.hasznos.RndInt( files.Length )];
             this.picBoxKép.Image = System.Drawing.Image.FromFile(aktuáliskép);
@@ -85,7 +85,7 @@ namespace DorneNor
         private void picBoxKép_Click(object sender, EventArgs e)
         {
             string[] files = System.IO.Directory.GetFiles(
-                            hurra.programpath.Képek + @"vic\", "*.jpg");
+                            hurra.programpath.Képek + "vic" + System.IO.Path.DirectorySeparatorChar, "*.jpg");
 
             string új;
 
@@ -343,7 +343,7 @@ namespace DorneNor
 
         /// <summary>
         /// Scores are compared by the number before the first space, after removing ':' and ','.
-        /// For example, "1:23 pont" gives 123. With NövekvőSorrend the larger number ranks higher;
+        /// For example, "1:23 pont" gives 123. With ANagyobbAJobb the larger number ranks higher;
         /// otherwise the smaller does. Equal numbers fall back to comparing the full strings. Text
         /// without a leading number makes Convert throw.
         /// </summary>
@@ -374,7 +374,7 @@ namespace DorneNor
 
             if (újpont == régipont)
             {
-                if (this.myRendezés == SikerlistaRendezésiSorrend.NövekvőSorrend)
+                if (this.myRendezés == SikerlistaRendezésiSorrend.ANagyobbAJobb)
                 {
                     return String.Compare(myEredmény, régiEredmény) > 0;
                 }
@@ -382,7 +382,7 @@ namespace DorneNor
             }
             else 
             {
-                if (this.myRendezés == SikerlistaRendezésiSorrend.NövekvőSorrend)
+                if (this.myRendezés == SikerlistaRendezésiSorrend.ANagyobbAJobb)
                 {
                     return újpont > régipont;
                 }

@@ -432,10 +432,10 @@ namespace hurra
         /// <returns></returns>
         internal static Size négyzetesít(Size méret,NégyzetesítésTípusok típus)
         {
-            // LegkisebbHosszabbKapcsoló gives a square of the shorter side, and any other type
-            // gives a square of the longer side. Example: 30x50 becomes 30x30, or 50x50. Size is a
+            // Kisebbre gives a square of the shorter side, and any other type gives a square of
+            // the longer side. Example: 30x50 becomes 30x30, or 50x50. Size is a
             // struct, so the caller's copy is not changed.
-            if (típus == NégyzetesítésTípusok.LegkisebbHosszabbKapcsoló)
+            if (típus == NégyzetesítésTípusok.Kisebbre)
             {
                 if (méret.Width > méret.Height)
                 {

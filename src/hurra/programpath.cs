@@ -5,13 +5,13 @@ namespace hurra
     public class programpath
     {
         /// <summary>
-        /// Returns the startup folder with a trailing backslash, so subfolder names can be appended
-        /// directly. When run from that IDE folder, the fixed install folder is used instead.
+        /// Returns the startup folder with a trailing directory separator, so subfolder names can be
+        /// appended directly. When run from that IDE folder, the fixed install folder is used instead.
         /// </summary>
         public static string út()
         {
             string path = System.Windows.Forms.Application.StartupPath;
-            path += @"\";
+            path += System.IO.Path.DirectorySeparatorChar;
             if (path == @"C:\Program Files\Microsoft Visual Studio 8\Common7\IDE\")
             {
                 path = @"C:\Program Files\Cyveno\Hurra\";
@@ -29,14 +29,14 @@ namespace hurra
         {
             get
             {
-                return út() + @"hatter\";
+                return út() + "hatter" + System.IO.Path.DirectorySeparatorChar;
             }
         }
         public static string Képek
         {
             get
             {
-                return út() + @"kepek\";
+                return út() + "kepek" + System.IO.Path.DirectorySeparatorChar;
             }
         }
         /// <summary>
@@ -45,7 +45,7 @@ namespace hurra
         /// </summary>
         internal static String SikerlistaPath()
         {
-            string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Cyveno\Hurra\";
+            string path = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "Cyveno", "Hurra") + System.IO.Path.DirectorySeparatorChar;
             if (!System.IO.Directory.Exists(path))
             {
                 System.IO.Directory.CreateDirectory(path);
