@@ -53,7 +53,7 @@ namespace hurra
                     c.Font = new System.Drawing.Font(c.Font.FontFamily, méret);
                     // An empty Size asks for the unconstrained preferred size, so text is not
                     // wrapped to fit.
-                    s = c.GetPreferredSize(new Size()) ;
+                    s = ElőnyösMéret(c);
                     folytatni = s.Height <= aClientSize.Height && s.Width <= aClientSize.Width;
                 } while (folytatni);
 
@@ -64,7 +64,7 @@ namespace hurra
                 {
                     méret--;
                     c.Font = new System.Drawing.Font(c.Font.FontFamily, méret);
-                    s = c.GetPreferredSize(new Size());
+                    s = ElőnyösMéret(c);
                     folytatni = s.Height <= aClientSize.Height && s.Width <= aClientSize.Width;
                 } while (!folytatni && méret > 4);
 
@@ -79,6 +79,21 @@ namespace hurra
             {
                 return new System.Drawing.Font(c.Font.FontFamily, méret);
             }
+        }
+
+        /// <summary>
+        /// A button is measured by its caption, with the 4 pixels on each side that its border and
+        /// focus frame take, and its padding: under Mono its GetPreferredSize gives back the
+        /// button's own size while AutoSize is off, so the font would grow for ever. Every other
+        /// control is measured by its preferred size.
+        /// </summary>
+        private static Size ElőnyösMéret(Control c)
+        {
+            if (c is Button)
+            {
+                return TextRenderer.MeasureText(c.Text, c.Font) + new Size(8, 8) + c.Padding.Size;
+            }
+            return c.GetPreferredSize(new Size());
         }
 
         /// <summary>
