@@ -26,8 +26,18 @@ namespace hurra.Tests
             this.ablak = new FormHurraFoablak();
         }
 
+        /// <summary>
+        /// The cards', the line's and the bell's timers are stopped first: they do not belong to
+        /// the window's components and would tick on into the next test.
+        /// </summary>
         public void Dispose()
         {
+            foreach (HurraKartyalap l in this.Lapok)
+            {
+                Mező<Timer>(l, "timerMeretezo").Stop();
+            }
+            this.Pline.Stop();
+            Mező<Timer>(Mező<PictureBox>(this.ablak, "csengő"), "timerCsengőemelő").Stop();
             this.ablak.Dispose();
         }
 
