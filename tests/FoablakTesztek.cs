@@ -196,7 +196,7 @@ namespace hurra.Tests
         public void AKártyáraKattintvaAKépFájljaACímben()
         {
             this.Állás(false);
-            Kattint(this.Lapok[2]);
+            Kattint(Mező<PictureBox>(this.Lapok[2], "kep"));
             Assert.Equal(this.Lapok[2].KepNev, this.ablak.Text);
         }
 

@@ -71,6 +71,8 @@ namespace hurra
             kep.BorderStyle = BorderStyle.FixedSingle;
             kep.SizeMode = PictureBoxSizeMode.StretchImage;
             kep.Size = new Size(0, 0);
+            // The grown picture covers the card, so a click on it counts as a click on the card.
+            kep.Click += new EventHandler(Kartyalap_Click);
             this.Controls.Add(kep);
         }
 
