@@ -170,7 +170,6 @@ namespace hurra
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.Name = "FormHurraBeallítasok";
             this.Padding = new System.Windows.Forms.Padding(0, 0, 12, 12);
-            this.ShowInTaskbar = false;
             this.Text = "Beállítások";
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLeosztásokSzáma)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSebesség)).EndInit();
