@@ -365,9 +365,9 @@ namespace hurra
             string[] számokNévelővel = { "a nulla", "az egy", "a kettő", "a három", "a négy", "az öt", "a hat", "a hét", "a nyolc", "a kilenc", "a tíz" };
             string[] számokT = { "nullát", "egyet", "kettőt", "hármat", "négyet", "ötöt", "hatot", "hetet", "nyolcat", "kilencet", "tízet" };
             string[] számokTN = { "a nullát", "az egyet", "a kettőt", "a hármat", "a négyet", "az ötöt", "a hatot", "a hetet", "a nyolcat", "a kilencet", "a tízet" };
-            string[] számokH = { "a nullás", "az egyes", "a kettes", "a hármas", "a négyes", "az ötös", "a hatos", "a hetes", "a nyolcas", "a kilences", "a tizes" };
+            string[] számokH = { "a nullás", "az egyes", "a kettes", "a hármas", "a négyes", "az ötös", "a hatos", "a hetes", "a nyolcas", "a kilences", "a tízes" };
             string[] számokS = { "a nulladik", "az első", "a második", "a harmadik", "a negyedik", "az ötödik", "a hatodik", "a hetedik", "a nyolcadik", "a kilencedik", "a tizedik" };
-            string[] számokNálNél = { "nullánál", "egynél", "kettőnél", "háromnál", "négynél", "ötnél", "hatnál", "hétnél", "nyolcnál", "kilencnél", "a tiznél" };
+            string[] számokNálNél = { "nullánál", "egynél", "kettőnél", "háromnál", "négynél", "ötnél", "hatnál", "hétnél", "nyolcnál", "kilencnél", "tíznél" };
 
             string visszatérés = "hiba";
 
