@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -100,6 +101,32 @@ namespace hurra.Tests
             Assert.NotNull(this.ablak.BackgroundImage);
             Assert.NotNull(this.ablak.Icon);
             Assert.Equal("Leosztások száma", this.Címke("labelLeosztásokSzámaCimke").Text);
+        }
+
+        [Fact]
+        public void AzElsőVisszaszámlálásbanÁtméretezveIsEgyszerIndulAJáték()
+        {
+            HashSet<Form> visszaszámlálók = new HashSet<Form>();
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                FormHurraVisszaszámláló f = Application.OpenForms.OfType<FormHurraVisszaszámláló>().FirstOrDefault();
+                if (f != null && visszaszámlálók.Add(f))
+                {
+                    HurraBeallitasok.AblakMérete = 60;
+                    Kattint(Mező<Button>(f, "buttonIndítás"));
+                }
+            };
+            t.Start();
+            this.ablak.Show();
+            Pumpál(() => this.Címke("labelLeosztásokSzáma").Text != "0", 10000);
+            Pumpál(() => false, 1000);
+            t.Dispose();
+
+            Assert.Single(visszaszámlálók);
+            this.Számlálók(1, HurraBeallitasok.LeosztásokSzáma - 1, 4, 0);
+            Assert.True(this.ablak.Width <= Screen.PrimaryScreen.WorkingArea.Width * 0.6 + 1);
         }
 
         [Fact]
@@ -211,6 +238,13 @@ namespace hurra.Tests
             Assert.NotNull(kép.Image);
             Assert.True(Pumpál(() => megnőtt, 5000));
             Assert.Equal(lap.ClientSize, kép.Size);
+            using (Bitmap b = new Bitmap(kép.Width, kép.Height))
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.DrawImage(kép.Image, new Rectangle(Point.Empty, b.Size));
+                Assert.NotEqual(0, b.GetPixel(b.Width - 2, b.Height - 2).A);
+                Assert.Equal(b.GetPixel(1, 1), b.GetPixel(b.Width - 2, b.Height - 2));
+            }
 
             lap.KepNev = programpath.Képek + "nincs.wmf";
             Assert.Null(kép.Image);

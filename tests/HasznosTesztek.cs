@@ -58,9 +58,9 @@ namespace hurra.Tests
             Assert.Equal("az öt", hasznos.számnév(5, enumSzámnevekEsetei.alapesetNévelővel));
             Assert.Equal("ötöt", hasznos.számnév(5, enumSzámnevekEsetei.tárgyeset));
             Assert.Equal("az ötöt", hasznos.számnév(5, enumSzámnevekEsetei.tárgyesetNévelővel));
-            Assert.Equal("az ötös", hasznos.számnév(5, enumSzámnevekEsetei.határozó));
+            Assert.Equal("a tízes", hasznos.számnév(10, enumSzámnevekEsetei.határozó));
             Assert.Equal("az ötödik", hasznos.számnév(5, enumSzámnevekEsetei.sorszámnév));
-            Assert.Equal("ötnél", hasznos.számnév(5, enumSzámnevekEsetei.nálnél));
+            Assert.Equal("tíznél", hasznos.számnév(10, enumSzámnevekEsetei.nálnél));
             Assert.Equal("A harmadik", hasznos.számnév(3, enumSzámnevekEsetei.sorszámnév, true));
         }
 

@@ -61,6 +61,9 @@ namespace hurra
 
         private void FormFoablak_Shown(object sender, EventArgs e)
         {
+            // The first game starts once: Mono raises Shown again when ÚjJáték shows the resized
+            // window.
+            this.Shown -= new EventHandler(this.FormFoablak_Shown);
             this.ÚjJáték();
         }
 
