@@ -19,13 +19,16 @@ namespace adat
 
             // The stored value comes back with ToString, so callers parse it again; the default is
             // returned when the value name is absent.
-            return regkulcs.GetValue(adatnév, alapérték).ToString();
+            string érték = regkulcs.GetValue(adatnév, alapérték).ToString();
+            regkulcs.Close();
+            return érték;
         }
 
         public static void adatmentő(string játék, string adatnév, object érték)
         {
             RegistryKey regkulcs = Registry.CurrentUser.CreateSubKey(@"software\cyveno\" + játéknév + "\\" + játék);
             regkulcs.SetValue(adatnév, érték);
+            regkulcs.Close();
         }
 
         /// <summary>
