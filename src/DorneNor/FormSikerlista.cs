@@ -97,7 +97,9 @@ namespace DorneNor
             } while (új==aktuáliskép && files.Length > 1);
 
             aktuáliskép = új;
+            System.Drawing.Image régi = this.picBoxKép.Image;
             this.picBoxKép.Image = System.Drawing.Image.FromFile(aktuáliskép);
+            régi.Dispose();
 
         }
 
