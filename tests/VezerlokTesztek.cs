@@ -20,6 +20,7 @@ namespace hurra.Tests
             k.Stop();
             Assert.Equal(2, k.ElteltMásodpercekSzáma());
             Assert.StartsWith("00:00:02", k.Text);
+            KisebbreMéretezveIsElfér(k);
         }
 
         [Fact]
@@ -44,6 +45,22 @@ namespace hurra.Tests
             Assert.Equal("00:00:00", óra.Text);
             óra.Start(0);
             Assert.Equal(2, jelzések);
+            KisebbreMéretezveIsElfér(óra);
+        }
+
+        /// <summary>
+        /// A clock label on a form grows its font to its size, and after it is made smaller its
+        /// text still fits.
+        /// </summary>
+        private static void KisebbreMéretezveIsElfér(Label óra)
+        {
+            Form f = new Form();
+            óra.Size = new Size(300, 100);
+            f.Controls.Add(óra);
+            óra.Size = new Size(100, 40);
+            Size s = óra.GetPreferredSize(new Size());
+            Assert.True(s.Width <= óra.Width && s.Height <= óra.Height);
+            f.Dispose();
         }
 
         [Fact]

@@ -235,7 +235,9 @@ namespace hurra
         /// </summary>
         private void labelFeladat_Click(object sender, EventArgs e)
         {
+            System.Drawing.Image régi = this.BackgroundImage;
             this.HáttérBeállítása();
+            régi.Dispose();
         }
 
         private void ÚjJáték()
@@ -712,12 +714,16 @@ namespace hurra
             }
             private void timerCsengőemelő_Tick(object sender, EventArgs e)
             {
+                System.Drawing.Image régi = this.Image;
                 this.Image = System.Drawing.Image.FromFile(programpath.path+"csengofel.wmf");
+                régi.Dispose();
                 this.timerCsengőemelő.Enabled=false;
             }
             public void Csengőlenyomás()
             {
+                System.Drawing.Image régi = this.Image;
                 this.Image = System.Drawing.Image.FromFile(programpath.path + "csengole.wmf");
+                régi.Dispose();
                 this.timerCsengőemelő.Enabled=true;
                 this.Refresh();
             }

@@ -141,9 +141,9 @@ namespace hurra
                 kep.Size = new Size(0, 0);
             }
             myIrany = MeretvaltozasIranya.Novekszik;
-            // The step is a tenth of the remaining gap, using integer division. With a width of
-            // 100 starting from 0, the picture grows 10 pixels per tick.
-            MeretValtozas = new Size((this.Width - kep.Width) / lépésszám, (this.Height - kep.Height) / lépésszám);
+            // The step is a tenth of the remaining gap, using integer division, and at least one
+            // pixel. With a width of 100 starting from 0, the picture grows 10 pixels per tick.
+            MeretValtozas = new Size(Math.Max(1, (this.Width - kep.Width) / lépésszám), Math.Max(1, (this.Height - kep.Height) / lépésszám));
             timerMeretezo.Enabled = true;
             kep.BorderStyle = BorderStyle.FixedSingle;
         }
@@ -157,7 +157,7 @@ namespace hurra
 				kep.Size = new Size(this.Width, this.Height);
             }
             myIrany = MeretvaltozasIranya.Csökken;
-            MeretValtozas = new Size((0 - this.Width) / lépésszám, (0 - this.Height) / lépésszám);
+            MeretValtozas = new Size(Math.Min(-1, (0 - this.Width) / lépésszám), Math.Min(-1, (0 - this.Height) / lépésszám));
 			timerMeretezo.Enabled = true;
 			kep.BorderStyle = BorderStyle.FixedSingle;
 		}
@@ -227,6 +227,7 @@ namespace hurra
             set
             {
                 myKepNev = value;
+                Image régi = kep.Image;
                 // A name that does not point to an existing file clears the picture and starts no
                 // animation.
                 if (System.IO.File.Exists(myKepNev))
@@ -239,6 +240,10 @@ namespace hurra
                 else
                 {
                     kep.Image = null;
+                }
+                if (régi != null)
+                {
+                    régi.Dispose();
                 }
             }
         }

@@ -67,6 +67,7 @@ namespace hurra
                 Rectangle r=new Rectangle(eleje,0,hossza,this.ClientSize.Height );
                 
                 g.FillRectangle(brush, r);
+                brush.Dispose();
                 eleje = védő;
                 Brush b = Brushes.Black;
                 // Ticks / 100000 / 100.0 gives seconds to two decimals, e.g. 25,000,000 ticks ->

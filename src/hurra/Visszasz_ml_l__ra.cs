@@ -119,7 +119,11 @@ namespace hurra
                     this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size + 1);
                 }
                 while (kisebb());
-                this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1);
+                do
+                {
+                    this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1);
+                }
+                while (!kisebb() && this.Font.Size > 1);
             }
         }
 
@@ -132,6 +136,18 @@ namespace hurra
         private void időkijelző_Resize(object sender, EventArgs e)
         {
             Méretez();
+        }
+
+        /// <summary>
+        /// The clock's timer goes with the label, so it no longer ticks once the label is gone.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                timerÓra.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
     }

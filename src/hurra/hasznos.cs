@@ -936,6 +936,7 @@ namespace hurra
             
             // Modal. Válasz is read after the dialog closes.
             f.ShowDialog(); 
+            f.Dispose();
            
             return f.Válasz;
         }

@@ -69,6 +69,7 @@ namespace hurra
             HurraBeallitasok.myAblakMérete = 95;
 
             FormHurraBeallítasok f = new FormHurraBeallítasok();
+            f.Dispose();
         }
     }
 }

@@ -70,8 +70,9 @@ namespace hurra
 
         /// <summary>
         /// The font grows one point at a time until the text no longer fits, then goes back one
-        /// point. It is skipped while the control is not on a form. Setting Font can resize an
-        /// AutoSize label and raise Resize, which calls this method again.
+        /// point at a time until it fits again, also below the size it had. It is skipped while
+        /// the control is not on a form. Setting Font can resize an AutoSize label and raise
+        /// Resize, which calls this method again.
         /// </summary>
         private void Méretez()
         {
@@ -82,7 +83,11 @@ namespace hurra
                     this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size + 1);
                 }
                 while (kisebb());
-                this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1);
+                do
+                {
+                    this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1);
+                }
+                while (!kisebb() && this.Font.Size > 1);
             }
         }
 
@@ -96,6 +101,18 @@ namespace hurra
         private void időkijelző_Resize(object sender, EventArgs e)
         {
             Méretez();
+        }
+
+        /// <summary>
+        /// The clock's timer goes with the label, so it no longer ticks once the label is gone.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                timerÓra.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         public int ElteltMásodpercekSzáma()
