@@ -8,10 +8,9 @@ namespace hurra
     {
         private System.Windows.Forms.Timer timerÓra;
         /// <summary>
-        /// kezdet holds the target end time, not the start. The time left is negative until that
-        /// moment.
+        /// The target end time. The time left is negative until that moment.
         /// </summary>
-        DateTime kezdet;
+        DateTime vég;
 
         int myMásodpercekSzámaKezdetben;
 
@@ -31,8 +30,8 @@ namespace hurra
         public VisszaszámlálóÓra()
         {
             SzövegBeállítás();
-            this.Resize += new EventHandler(időkijelző_Resize);
-            this.ParentChanged += new EventHandler(időkijelző_ParentChanged);
+            this.Resize += new EventHandler(VisszaszámlálóÓra_Resize);
+            this.ParentChanged += new EventHandler(VisszaszámlálóÓra_ParentChanged);
             timerÓraBeállítása();
         }
 
@@ -50,7 +49,7 @@ namespace hurra
 
             // Now minus the target is negative while time remains. Example: 90 s left gives
             // -00:01:30.
-            TimeSpan elteltIdő = new TimeSpan(DateTime.Now.Ticks - kezdet.Ticks);
+            TimeSpan elteltIdő = new TimeSpan(DateTime.Now.Ticks - vég.Ticks);
             // Once the target is reached the display shows zero, and the event fires on every tick
             // until Stop is called.
             if (elteltIdő.Ticks >= 0)
@@ -86,7 +85,7 @@ namespace hurra
             myMásodpercekSzámaKezdetben = pMásodpercekSzáma;
             // Example: Start(90) sets the target to now plus 90 s. A negative value puts the
             // target in the past, so the first tick fires at once.
-            kezdet = new DateTime(DateTime.Now.Ticks + new TimeSpan(0, 0, myMásodpercekSzámaKezdetben).Ticks);
+            vég = new DateTime(DateTime.Now.Ticks + new TimeSpan(0, 0, myMásodpercekSzámaKezdetben).Ticks);
             
                        
             timerÓra_Tick(this, new EventArgs());//Hogy a kezdő idő is látható legyen szinte azonnal
@@ -98,7 +97,7 @@ namespace hurra
             timerÓra.Enabled = false;
         }
 
-        private void időkijelző_ParentChanged(object sender, EventArgs e)
+        private void VisszaszámlálóÓra_ParentChanged(object sender, EventArgs e)
         {
             Méretez();
         }
@@ -133,7 +132,7 @@ namespace hurra
             return (s.Width <= Width && s.Height <= Height);
         }
 
-        private void időkijelző_Resize(object sender, EventArgs e)
+        private void VisszaszámlálóÓra_Resize(object sender, EventArgs e)
         {
             Méretez();
         }
