@@ -248,10 +248,10 @@ namespace hurra
             this.LabelSzövegBeállítás(this.labelSajátKártyákSzáma, "0");
             // The countdown dialog may change the settings. The old window size is kept so the
             // layout is rebuilt only if the size really changed.
-            int angé = HurraBeallitasok.AblakMérete;
+            int régiAblakMérete = HurraBeallitasok.AblakMérete;
             this.Visszaszámlálás();
 
-            if (HurraBeallitasok.AblakMérete != angé)
+            if (HurraBeallitasok.AblakMérete != régiAblakMérete)
             {
                 // The window is hidden while it is resized and its controls are repositioned.
                 this.Visible = false;
@@ -420,20 +420,20 @@ namespace hurra
         private Point KözéppontMeghatározás(int i)
         {
             Point p=new Point();
-            Point középpont9=new Point(this.ClientSize.Width/2,this.ClientSize.Height/2);
+            Point ablakKözéppont=new Point(this.ClientSize.Width/2,this.ClientSize.Height/2);
             // The offset is half of one card plus two gaps plus the bell. For example, with a 100
             // px card, a 5 px gap and an 80 px bell: (100+10+80)/2 = 95.
-            Point középpont4 = new Point((this.lapok[i].Width+this.térköz*2+this.csengő.Width)/2,(this.lapok[i].Height+this.térköz*2+this.csengő.Height)/2);
+            Point eltolás = new Point((this.lapok[i].Width+this.térköz*2+this.csengő.Width)/2,(this.lapok[i].Height+this.térköz*2+this.csengő.Height)/2);
             if((i==0 || i==2)){
-                p.X = középpont9.X - középpont4.X;
+                p.X = ablakKözéppont.X - eltolás.X;
             } else {
-                p.X = középpont9.X + középpont4.X;
+                p.X = ablakKözéppont.X + eltolás.X;
             }
             if ((i == 0 || i == 1))
             {
-                p.Y = középpont9.Y - középpont4.Y;
+                p.Y = ablakKözéppont.Y - eltolás.Y;
             } else {
-                p.Y = középpont9.Y + középpont4.Y;
+                p.Y = ablakKözéppont.Y + eltolás.Y;
             }
 
             return  p;

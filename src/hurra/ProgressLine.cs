@@ -47,28 +47,28 @@ namespace hurra
             TimeSpan el = DateTime.Now - kezd;
             // Fraction of the interval elapsed; it is capped at 1 so the bar never overruns its
             // width.
-            double utolsó = ((double)el.Ticks / (double)myInterval.Ticks);
+            double eltelt = ((double)el.Ticks / (double)myInterval.Ticks);
 
-            if (utolsó > 1)
+            if (eltelt > 1)
             {
-                utolsó = 1;
+                eltelt = 1;
                 timerKapcsoló.Enabled = false;
                 végeEsemény();
             }
             try
             {
                 Graphics g=this.CreateGraphics();
-                int védő=(int)(this.ClientSize.Width * utolsó);
+                int kitöltésVége=(int)(this.ClientSize.Width * eltelt);
                
                 // Only the strip added since the last tick is filled, so each tick paints just the
                 // new part.
-                int hossza = védő - eleje;
+                int hossza = kitöltésVége - eleje;
                 LinearGradientBrush brush = new LinearGradientBrush(new Point(0, 0), new Point(0, ClientSize.Height), Color.White, Color.DarkBlue);
                 Rectangle r=new Rectangle(eleje,0,hossza,this.ClientSize.Height );
                 
                 g.FillRectangle(brush, r);
                 brush.Dispose();
-                eleje = védő;
+                eleje = kitöltésVége;
                 Brush b = Brushes.Black;
                 // Ticks / 100000 / 100.0 gives seconds to two decimals, e.g. 25,000,000 ticks ->
                 // 250 / 100.0 -> "2.5 mp".
