@@ -263,7 +263,7 @@ namespace DorneNor
                     listaPontok[i] = listaPontok[i-1];
                 }
 
-                listaPontok[indexhova] = myEredmény.ToString();
+                listaPontok[indexhova] = myEredmény;
 
                 // The player is asked for a name only when the result enters the list. Anonymus is
                 // the suggested default.
@@ -435,7 +435,7 @@ namespace DorneNor
             labelSajátPontszám.Height = ClientSize.Height / 10;
             this.Controls.Add(labelSajátPontszám);
 
-            labelSajátPontszám.Text = myEredmény.ToString();
+            labelSajátPontszám.Text = myEredmény;
             labelSajátPontszám.Font = hurra.hasznos.betumeretezes(labelSajátPontszám);
         }
 

@@ -182,7 +182,7 @@ namespace hurra
                 this.Controls.Add(lapok[i]);
                 this.lapok[i].BringToFront();
             }
-            ((HurraKartyalap)this.lapok[this.lapok.Length-1]).megnottEsemeny+=new HurraKartyalap.megnott(this.FormFoablak_megnottEsemeny);
+            this.lapok[this.lapok.Length-1].megnottEsemeny+=new HurraKartyalap.megnott(this.FormFoablak_megnottEsemeny);
         }
 
         private void FormFoablak_megnottEsemeny()
@@ -281,7 +281,7 @@ namespace hurra
 
             this.labelFeladat.Size = new Size(this.ClientSize.Width, this.Height / 20);
             this.labelFeladat.Location = new Point(0, 0);
-            this.labelFeladat.Font = hurra.hasznos.betumeretezes(this.labelFeladat); ;
+            this.labelFeladat.Font = hurra.hasznos.betumeretezes(this.labelFeladat);
 
             this.pline.Size = this.labelFeladat.Size;
             this.pline.Location = new Point(0, this.ClientSize.Height - this.pline.Height);

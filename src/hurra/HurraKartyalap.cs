@@ -49,8 +49,6 @@ namespace hurra
             SizeMode = PictureBoxSizeMode.StretchImage;
 
             this.Size = new Size(0, 0);
-
-            this.Size = new Size(0, 0);
             TimerMeretezoBeallitas();
             this.Click += new EventHandler(Kartyalap_Click);
             KepBeallitasa();

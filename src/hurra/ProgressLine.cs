@@ -47,7 +47,7 @@ namespace hurra
             TimeSpan el = DateTime.Now - kezd;
             // Fraction of the interval elapsed; it is capped at 1 so the bar never overruns its
             // width.
-            double eltelt = ((double)el.Ticks / (double)myInterval.Ticks);
+            double eltelt = ((double)el.Ticks / myInterval.Ticks);
 
             if (eltelt > 1)
             {
@@ -126,7 +126,7 @@ namespace hurra
 
 		private void IntervalVáltoztatás(double p){
 			// Lower bound of 1.2 seconds: one second plus a fifth of a second.
-			TimeSpan min = new TimeSpan(new TimeSpan(0,0,1).Ticks+new TimeSpan(0,0,1).Ticks/5);
+			TimeSpan min = new TimeSpan(TimeSpan.TicksPerSecond+TimeSpan.TicksPerSecond/5);
 			long ujLehetséges = (long)((myInterval.Ticks) * p);
 			if (ujLehetséges<min.Ticks)
 				ujLehetséges = min.Ticks;

@@ -717,8 +717,8 @@ namespace hurra
         internal static string[] AngolABC()
         {
             char az_a = 'a';
-            // 122 is the code of 'z', so this gives 26 one-letter strings from "a" to "z".
-            string[] visszatérés = new string[122 - az_a + 1];
+            // 26 one-letter strings from "a" to "z".
+            string[] visszatérés = new string['z' - az_a + 1];
             for (int betű = 0; betű < visszatérés.Length; betű++)
             {
                 char c = (char)('a' + betű);
